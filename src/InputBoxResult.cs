@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace PPaintAnim
+{
+    public class InputBoxResult
+    {
+        public DialogResult ReturnCode;
+        public string Text;
+    }
+}
