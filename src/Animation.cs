@@ -161,8 +161,8 @@ namespace PPaintAnim
         public Animation(string filename)
         {
             // Layout: 3 header chars and a version byte. Then Width, Height, frame count, layer
-            // count and transparent index as Int32, followed by the palette and the
-            // length-prefixed layer names. Run-length pixel data follows for each layer of each
+            // count and transparent index as Int32 and a spare byte, followed by the palette and
+            // the length-prefixed layer names. Run-length pixel data follows for each layer of each
             // frame.
             if (Path.GetExtension(filename).ToLower() == ".pff")
             {
@@ -532,8 +532,9 @@ namespace PPaintAnim
             // Layers
             binWriter.Write(ProgramManager.Instance.NumLayers);
 
-            // Transparent index
-            binWriter.Write(ProgramManager.Instance.TransparentIndex);
+            // Transparent index, as the Int32 and the spare byte that the loader reads
+            binWriter.Write((int)ProgramManager.Instance.TransparentIndex);
+            binWriter.Write((byte)0);
 
             // Palette Data
             for (int i = 0; i < 256; i++)
@@ -561,10 +562,9 @@ namespace PPaintAnim
                     // The loader reads NumLayers blocks per frame, so every frame must hold
                     // exactly NumLayers layers. count and lastIndex carry over from row to row, so
                     // a run can span several rows, as the loader allows.
-                    int count = 1; // How many times the same index repeats
+                    int count = 0; // How many times the same index repeats
                     int lastIndex = -1; // The last index
                     byte index = 0; // The current paletteIndex
-                    bool writeData = true; // Turns off writing data if the last word has already been written
                     for (int y = 0; y < layer.Height; y++)
                         for (int x = 0; x < layer.Width; x++)
                         {
@@ -578,7 +578,6 @@ namespace PPaintAnim
                             if (index == lastIndex)
                             {
                                 count++;
-                                writeData = false;
                             }
 
                             // New word, write last word and reset we'll count
@@ -590,16 +589,11 @@ namespace PPaintAnim
                                 binWriter.Write((byte)lastIndex);
                                 count = 1;
                                 lastIndex = index;
-                                writeData = true;
                             }
                         }
-                    // Check that the last word hasn't been written yet
-                    if (writeData == false)
-                    {
-                        // Write the last word
-                        binWriter.Write(count);
-                        binWriter.Write((byte)lastIndex);
-                    }
+                    // Write the last word, which is still open when the layer ends
+                    binWriter.Write(count);
+                    binWriter.Write((byte)lastIndex);
                 }
             }
 

@@ -185,6 +185,9 @@ namespace PPaintAnim
       //
       splitContainer2.GotFocus += new EventHandler(splitContainer_GotFocus);
       splitContainer3.GotFocus += new EventHandler(splitContainer_GotFocus);
+      // The canvas panel can change size without the form doing so (the fixed side panel is laid
+      // out after Load), so it relays the view too.
+      splitContainer1.Panel1.Resize += new EventHandler(Form1_Resize);
       
       //
       // Palette events
@@ -506,6 +509,10 @@ namespace PPaintAnim
 
     private void Form1_Resize(object sender, EventArgs e)
     {
+      // Font autoscaling inside InitializeComponent resizes the form before the scroll bars are
+      // bound; the view is laid out once the form exists.
+      if (!Created) return;
+
       ResizeDrawWindow();
     }
 
@@ -1301,9 +1308,9 @@ namespace PPaintAnim
       {
         int index = listLayers.SelectedIndex;
 
-        // The visibility and name lists are indexed in list order, while the animation uses the
-        // reversed layer index.
-        ProgramManager.Instance.LayerVisibility.RemoveAt(index);
+        // The name list is indexed in list order, while the visibility list and the animation
+        // use the reversed layer index.
+        ProgramManager.Instance.LayerVisibility.RemoveAt(listLayers.Items.Count - index - 1);
         ProgramManager.Instance.LayerNames.RemoveAt(index);
         animation.DeleteLayer(listLayers.Items.Count - index - 1);
 
@@ -1959,9 +1966,9 @@ namespace PPaintAnim
 
     private void toolStripLayerNew_Click(object sender, EventArgs e)
     {
-      // A new layer goes at list index 0, the top of the list, which matches the new top layer in
-      // the animation.
-      ProgramManager.Instance.LayerVisibility.Insert(0, true);
+      // A new layer's name goes at list index 0, the top of the list, which matches the new top
+      // layer in the animation; its visibility goes at the new, highest layer number.
+      ProgramManager.Instance.LayerVisibility.Add(true);
       ProgramManager.Instance.LayerNames.Insert(0, "New Layer");
       animation.AddLayer();
 
@@ -2081,6 +2088,11 @@ namespace PPaintAnim
 
       if (frmDeleteFrames.ShowDialog() == DialogResult.OK)
       {
+        // A blank frame of the same size and layers, kept for when every frame is deleted
+        AnimationFrame blankFrame = new AnimationFrame(new PalettisedBitmap(animation.Width, animation.Height));
+        while (blankFrame.Layers.Count < ProgramManager.Instance.NumLayers)
+          blankFrame.AddLayer();
+
         switch (frmDeleteFrames.DeleteOptions)
         {
           case DeleteFramesForm.eDeleteOptions.CurrentFrame:
@@ -2102,11 +2114,11 @@ namespace PPaintAnim
             }
         }
 
-        // An animation always keeps at least one frame. If every frame was deleted, an empty one
+        // An animation always keeps at least one frame. If every frame was deleted, a blank one
         // is added.
         if (animation.TotalFrames == 0)
         {
-          animation.AddFrame();
+          animation.GetFrames().Add(blankFrame);
         }
 
         // If the current frame number is now past the end, the last remaining frame becomes
