@@ -1864,7 +1864,7 @@ namespace PPaintAnim
       activeBrush = new SolidBrush(e.Colour);
       updateBrush();
       picturePalette.Invalidate();
-      toolStrip1.Invalidate();
+      toolStrip1.Invalidate(true);
     }
 
     void picturePalette_ModifyColour(object sender, PalettePanel.ChangeColourEventArgs e)

@@ -14,6 +14,8 @@ namespace PPaintAnim.Tests
             ProgramManager pm = ProgramManager.Instance;
             try
             {
+                pm.Init();
+                pm.InitPalette();
                 // A known colour for every value; positions 1 and 2 swapped, so slot i of the
                 // exported table must take the colour of the entry holding Index i
                 for (int i = 0; i < 256; i++)
