@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace PPaintAnim
@@ -49,32 +50,28 @@ namespace PPaintAnim
         // Takes back every command that shares the newest ID, newest first
         public void Undo()
         {
-            if (_undoList.Count == 0)
-                return;
-
-            int id = _undoList[_undoList.Count - 1].ID;
-            while (_undoList.Count > 0 && _undoList[_undoList.Count - 1].ID == id)
-            {
-                Command command = _undoList[_undoList.Count - 1];
-                _undoList.RemoveAt(_undoList.Count - 1);
-                command.Undo();
-                _redoList.Add(command);
-            }
+            move(_undoList, _redoList, command => command.Undo());
         }
 
         // Runs again every command of the last undone ID, in the order they were first run
         public void Redo()
         {
-            if (_redoList.Count == 0)
+            move(_redoList, _undoList, command => command.Do());
+        }
+
+        // Moves the commands of the newest ID at the end of one list to the other, running each
+        void move(List<Command> from, List<Command> to, Action<Command> run)
+        {
+            if (from.Count == 0)
                 return;
 
-            int id = _redoList[_redoList.Count - 1].ID;
-            while (_redoList.Count > 0 && _redoList[_redoList.Count - 1].ID == id)
+            int id = from[from.Count - 1].ID;
+            while (from.Count > 0 && from[from.Count - 1].ID == id)
             {
-                Command command = _redoList[_redoList.Count - 1];
-                _redoList.RemoveAt(_redoList.Count - 1);
-                command.Do();
-                _undoList.Add(command);
+                Command command = from[from.Count - 1];
+                from.RemoveAt(from.Count - 1);
+                run(command);
+                to.Add(command);
             }
         }
 

@@ -10,7 +10,7 @@ namespace PPaintAnim.Tests
         class DrivenPalette : PalettePanel
         {
             public void Down(int x, int y) { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0)); }
-            public void Move(int x, int y) { OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, x, y, 0)); }
+            public void Drag(int x, int y) { OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, x, y, 0)); }
             public void Up(int x, int y) { OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0)); }
         }
 
@@ -30,7 +30,7 @@ namespace PPaintAnim.Tests
 
                 // Position 1 (column 0, row 1) is dropped on position 9 (column 2, row 1)
                 panel.Down(0, 16);
-                panel.Move(40, 16);
+                panel.Drag(40, 16);
                 panel.Up(40, 16);
 
                 Assert.Equal(1, ends);
@@ -55,7 +55,7 @@ namespace PPaintAnim.Tests
                 panel.DragEndEvent += (s, e) => drags++;
 
                 panel.Down(0, 16);
-                panel.Move(5, 20);
+                panel.Drag(5, 20);
                 panel.Up(5, 20);
 
                 Assert.Equal(0, drags);

@@ -1,5 +1,3 @@
-using System;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -7,24 +5,6 @@ namespace PPaintAnim.Tests
 {
     public class DialogTests
     {
-        // Once a dialog of type T is on screen, lets edit change its controls and then presses the
-        // named button, so a modal dialog runs without a user.
-        static void PressWhenShown<T>(string button, Action<T> edit) where T : Form
-        {
-            Timer timer = new Timer();
-            timer.Interval = 10;
-            timer.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (form == null)
-                    return;
-                timer.Dispose();
-                edit(form);
-                ((Button)form.Controls[button]).PerformClick();
-            };
-            timer.Start();
-        }
-
         static void SetNumber(Form form, string name, int value)
         {
             ((NumericUpDown)form.Controls[name]).Value = value;
@@ -44,7 +24,7 @@ namespace PPaintAnim.Tests
             {
                 using (AnimationSettings form = new AnimationSettings())
                 {
-                    PressWhenShown<AnimationSettings>("buttonOK", EnterSize);
+                    Ui.PressWhenShown<AnimationSettings>("buttonOK", EnterSize);
 
                     Assert.Equal(DialogResult.OK, form.ShowDialog());
                     Assert.Equal(new[] { 64, 48, 5 }, new[] { form.Width, form.Height, form.Frames });
@@ -59,7 +39,7 @@ namespace PPaintAnim.Tests
             {
                 using (AnimationSettings form = new AnimationSettings())
                 {
-                    PressWhenShown<AnimationSettings>("buttonCancel", EnterSize);
+                    Ui.PressWhenShown<AnimationSettings>("buttonCancel", EnterSize);
 
                     Assert.Equal(DialogResult.Cancel, form.ShowDialog());
                     Assert.Equal(new[] { 320, 200, 1 }, new[] { form.Width, form.Height, form.Frames });
@@ -72,10 +52,10 @@ namespace PPaintAnim.Tests
         {
             Ui.Run(() =>
             {
-                PressWhenShown<NumericInputBox>("buttonOK", f => SetNumber(f, "numericValue", 40));
+                Ui.PressWhenShown<NumericInputBox>("buttonOK", f => SetNumber(f, "numericValue", 40));
                 NumericInputBoxResult ok = NumericInputBox.Show("Delay", "Test", 100);
 
-                PressWhenShown<NumericInputBox>("buttonCancel", f => SetNumber(f, "numericValue", 40));
+                Ui.PressWhenShown<NumericInputBox>("buttonCancel", f => SetNumber(f, "numericValue", 40));
                 NumericInputBoxResult cancel = NumericInputBox.Show("Delay", "Test", 100);
 
                 Assert.Equal(DialogResult.OK, ok.ReturnCode);

@@ -82,18 +82,7 @@ namespace PPaintAnim.Tests
                 animation.AddFrame();
                 animation.ActiveLayer.SetPixel(1, 1, 9);
 
-                // Answer the dialog with All and OK as soon as it shows
-                Timer timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    DeleteFramesForm dialog = Application.OpenForms.OfType<DeleteFramesForm>().FirstOrDefault();
-                    if (dialog == null)
-                        return;
-                    timer.Stop();
-                    ((RadioButton)dialog.Controls.Find("radioButtonAll", true)[0]).Checked = true;
-                    ((Button)dialog.Controls.Find("buttonOK", true)[0]).PerformClick();
-                };
-                timer.Start();
+                Ui.PressWhenShown<DeleteFramesForm>("buttonOK", dialog => ((RadioButton)dialog.Controls.Find("radioButtonAll", true)[0]).Checked = true);
                 Call(form, "deleteFramesToolStripMenuItem_Click", null, EventArgs.Empty);
 
                 Assert.Equal(1, animation.TotalFrames);
