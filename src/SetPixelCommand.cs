@@ -1,42 +1,15 @@
-using System.Collections.Generic;
+using System.Drawing;
 
 namespace PPaintAnim
 {
     /// <summary>
-    /// One brush stamp centred on x, y.
+    /// One brush stamp centred on x, y: a line that starts and ends there.
     /// </summary>
-    public class SetPixelCommand : Command
+    public class SetPixelCommand : DrawLineCommand
     {
-        PalettisedBitmap _layer;
-        int _brushSize;
-        bool[,] _mask;
-        CustomBrush _customBrush;
-        int _x;
-        int _y;
-        byte _colour;
-        List<PointColour> _oldPixels = new List<PointColour>();
-
         public SetPixelCommand(PalettisedBitmap layer, int brushSize, bool[,] mask, CustomBrush customBrush, int x, int y, byte colour, int id)
-            : base(id)
+            : base(layer, brushSize, mask, customBrush, new Point(x, y), new Point(x, y), colour, id)
         {
-            _layer = layer;
-            _brushSize = brushSize;
-            _mask = mask;
-            _customBrush = customBrush;
-            _x = x;
-            _y = y;
-            _colour = colour;
-        }
-
-        public override void Do()
-        {
-            _oldPixels.Clear();
-            _customBrush.Stamp(_layer, _brushSize, _mask, _x, _y, _colour, _oldPixels);
-        }
-
-        public override void Undo()
-        {
-            _layer.DrawPixelData(_oldPixels);
         }
     }
 }
