@@ -619,8 +619,10 @@ namespace PPaintAnim
                     // Bitmap.Palette hands out a copy, so the edited copy has to be assigned back.
                     ColorPalette cp = b.Palette;
 
+                    // Pixels hold Index values, so table entry i takes the colour of the entry
+                    // whose Index is i, wherever it sits in Palette.
                     for (int i = 0; i < 256; i++)
-                        cp.Entries[i] = ProgramManager.Instance.Palette[i].Colour;
+                        cp.Entries[i] = ProgramManager.Instance.Palette[ProgramManager.Instance.GetPaletteIndex(i)].Colour;
 
                     b.Palette = cp;
 

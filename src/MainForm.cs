@@ -62,6 +62,7 @@ namespace PPaintAnim
     private bool canPaint = true;
 
     private Dictionary<string, Form> NewViews = new Dictionary<string, Form>();
+    private int newViewsOpened = 0;
 
     //
     // Private Members
@@ -504,6 +505,10 @@ namespace PPaintAnim
 
       panelPalette.AutoScroll = true;
 
+      // Repaint the palette and the canvas after a palette or zoom change
+      picturePalette.Invalidate();
+      pictureBoxMain.Invalidate();
+
       toolStripStatusFrame.Text = "Frame [" + (animation.CurrentFrame).ToString() + " / " + (animation.TotalFrames).ToString() + "]";
     }
 
@@ -652,6 +657,8 @@ namespace PPaintAnim
       clipRectangle.Height = Math.Max((int)Math.Ceiling(((lastMousePosition.Y + clipEx*2) / (float)zoomLevel) + 2) * zoomLevel, clipEx * 2);
 
       pictureBoxMain.Invalidate(clipRectangle);
+      // The colour box in the tool bar shows the active colour
+      toolStrip1.Invalidate(true);
     }
 
 
@@ -672,10 +679,10 @@ namespace PPaintAnim
       if (e.X < 16)
       {
         // Command toggle layer on/off
+        this.CommandManager.IncrementID();
+
         this.CommandManager.Do(new ChangeLayerVisibilityCommand(listLayers.Items.Count - listLayers.SelectedIndex - 1, listLayers,
           (ProgramManager.Instance.LayerVisibility[listLayers.Items.Count - listLayers.SelectedIndex - 1] == false) ? true : false, this.CommandManager.CurrentID));
-
-        this.CommandManager.IncrementID();
 
         pictureBoxMain.Refresh();
         pictureBoxPreview.Refresh();
@@ -688,9 +695,9 @@ namespace PPaintAnim
       {
         // Tag holds the previously selected index. The command receives both old and new indices
         // so the change can be undone.
-        this.CommandManager.Do(new ChangeSelectedLayerCommand((int)listLayers.Tag, listLayers.SelectedIndex, listLayers, this.CommandManager.CurrentID));
-
         this.CommandManager.IncrementID();
+
+        this.CommandManager.Do(new ChangeSelectedLayerCommand((int)listLayers.Tag, listLayers.SelectedIndex, listLayers, this.CommandManager.CurrentID));
       }
     }
 
@@ -1134,6 +1141,7 @@ namespace PPaintAnim
 
         // 'LEFT ARROW' : Nudge layer
         case Keys.Left:
+        case Keys.Left | Keys.Shift:
           // Each arrow key press is recorded under its own command ID. Shift moves 10 pixels
           // instead of 1.
           this.CommandManager.IncrementID();
@@ -1153,6 +1161,7 @@ namespace PPaintAnim
 
         // 'RIGHT ARROW' : Nudge layer
         case Keys.Right:
+        case Keys.Right | Keys.Shift:
           this.CommandManager.IncrementID();
 
           if (Control.ModifierKeys == Keys.Shift)
@@ -1170,6 +1179,7 @@ namespace PPaintAnim
 
         // 'UP ARROW' : Nudge layer
         case Keys.Up:
+        case Keys.Up | Keys.Shift:
           this.CommandManager.IncrementID();
 
           if (Control.ModifierKeys == Keys.Shift)
@@ -1187,6 +1197,7 @@ namespace PPaintAnim
 
         // 'DOWN ARROW' : Nudge layer
         case Keys.Down:
+        case Keys.Down | Keys.Shift:
           this.CommandManager.IncrementID();
 
           if (Control.ModifierKeys == Keys.Shift)
@@ -1268,6 +1279,8 @@ namespace PPaintAnim
         // canvas coordinates and needs the bitmap to match.
         ScreenOverlay = new Bitmap(animation.Width, animation.Height);
         gScreenOverlay = Graphics.FromImage(ScreenOverlay);
+        pictureBoxMain.SetCanvasSize(animation.Width, animation.Height);
+        listLayers.Tag = listLayers.SelectedIndex;
 
         timerNoPaint.Enabled = true;
       }
@@ -1297,6 +1310,7 @@ namespace PPaintAnim
         // shows.
         ProgramManager.Instance.LayerNames[index] = ibr.Text;
         listLayers.DataSource = ProgramManager.Instance.LayerNames;
+        listLayers.Tag = listLayers.SelectedIndex;
       }
     }
 
@@ -1316,6 +1330,7 @@ namespace PPaintAnim
 
         listLayers.DataSource = null;
         listLayers.DataSource = ProgramManager.Instance.LayerNames;
+        listLayers.Tag = listLayers.SelectedIndex;
         
         pictureBoxMain.Invalidate();
       }
@@ -1328,9 +1343,9 @@ namespace PPaintAnim
 
     private void collapseAllToolStripMenuItem_Click(object sender, EventArgs e)
     {
-      this.CommandManager.Do(new CollapseLayersCommand(animation, listLayers, this.CommandManager.CurrentID));
-
       this.CommandManager.IncrementID();
+
+      this.CommandManager.Do(new CollapseLayersCommand(animation, listLayers, this.CommandManager.CurrentID));
 
       pictureBoxMain.Invalidate();
     }
@@ -1517,7 +1532,7 @@ namespace PPaintAnim
               panelPalette.AutoScrollPosition = new Point(index * picturePalette.PaletteSize, panelPalette.AutoScrollPosition.Y);
 
               updateBrush();
-              panelPalette.Invalidate();
+              panelPalette.Invalidate(true);
             }
             else
             {
@@ -1675,7 +1690,7 @@ namespace PPaintAnim
 
                 updateBrush();
 
-                panelPalette.Invalidate();
+                panelPalette.Invalidate(true);
               }
               else
               {
@@ -1864,7 +1879,6 @@ namespace PPaintAnim
       activeBrush = new SolidBrush(e.Colour);
       updateBrush();
       picturePalette.Invalidate();
-      toolStrip1.Invalidate(true);
     }
 
     void picturePalette_ModifyColour(object sender, PalettePanel.ChangeColourEventArgs e)
@@ -1977,6 +1991,7 @@ namespace PPaintAnim
       // re-binding makes the list box show the new contents.
       listLayers.DataSource = null;
       listLayers.DataSource = ProgramManager.Instance.LayerNames;
+      listLayers.Tag = listLayers.SelectedIndex;
       listLayers.Refresh();
     }
 
@@ -2042,6 +2057,8 @@ namespace PPaintAnim
     private void listStoredSprites_SelectedIndexChanged(object sender, EventArgs e)
     {
       previewRect = StoredSprites[listStoredSprites.Items[listStoredSprites.SelectedIndex] as string];
+      pictureBoxPreview.Width = (previewRect.Width) * previewZoomLevel;
+      pictureBoxPreview.Height = (previewRect.Height) * previewZoomLevel;
       pictureBoxPreview.Refresh();
     }
 
@@ -2127,6 +2144,13 @@ namespace PPaintAnim
         {
           animation.LastFrame();
         }
+
+        pictureBoxMain.Invalidate();
+        pictureBoxPreview.Invalidate();
+        foreach (Form item in NewViews.Values)
+        {
+          item.Controls["panelMain"].Controls["pictureBox"].Invalidate();
+        }
       }
 
       toolStripStatusFrame.Text = "Frame [" + (animation.CurrentFrame).ToString() + " / " + (animation.TotalFrames).ToString() + "]";
@@ -2149,6 +2173,7 @@ namespace PPaintAnim
         ProgramManager.Instance.LoadSwatchResource(Resources.PaletteDefault);
         listLayers.DataSource = null;
         listLayers.DataSource = ProgramManager.Instance.LayerNames;
+        listLayers.Tag = listLayers.SelectedIndex;
         this.Text = ProductTitle + " v" + this.ProductVersion + " - [Untitled Animation]";
 
         ScreenOverlay = new Bitmap(frmAnimationSettings.Width, frmAnimationSettings.Height);
@@ -2293,9 +2318,9 @@ namespace PPaintAnim
       pictureBox.Paint += new PaintEventHandler(pic_Paint);
       pictureBox.Refresh();
 
-      // The view name is built from the number of open views and is the key used to remove the
-      // view when its window closes.
-      newView.Name = "view" + NewViews.Count().ToString();
+      // The view name is built from the number of views opened so far, so no two open views share
+      // it, and is the key used to remove the view when its window closes.
+      newView.Name = "view" + (newViewsOpened++).ToString();
       newView.Owner = this;
       newView.Text = "New View @ 100%";
       newView.Controls["panelMain"].Controls.Add(pictureBox);
@@ -2429,19 +2454,16 @@ namespace PPaintAnim
 
       // Matrix33 scales alpha, so an opacity of 0.5 draws the background image at half strength.
       // The attributes are applied when the image is drawn, not stored in the bitmap.
-      using (Graphics gp = Graphics.FromImage(animation.BackgroundImage))
-      {
-        //create a color matrix object  
-        ColorMatrix matrix = new ColorMatrix();
+      //create a color matrix object  
+      ColorMatrix matrix = new ColorMatrix();
 
-        //set the opacity  
-        matrix.Matrix33 = animation.BackgroundImageOpacity;
+      //set the opacity  
+      matrix.Matrix33 = animation.BackgroundImageOpacity;
 
-        animation.BackgroundImageAttributes = new ImageAttributes();
+      animation.BackgroundImageAttributes = new ImageAttributes();
 
-        //set the color(opacity) of the image  
-        animation.BackgroundImageAttributes.SetColorMatrix(matrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
-      }
+      //set the color(opacity) of the image  
+      animation.BackgroundImageAttributes.SetColorMatrix(matrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
 
       pictureBoxMain.Invalidate();
     }

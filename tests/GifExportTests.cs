@@ -65,5 +65,35 @@ namespace PPaintAnim.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void SavedGifImageShowsAMovedEntryInItsOwnColour()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "SaveImageTests.gif");
+            ProgramManager pm = ProgramManager.Instance;
+            try
+            {
+                pm.Init();
+                pm.InitPalette();
+                for (int i = 0; i < 256; i++)
+                    pm.Palette[i].Colour = Color.FromArgb(i, 0, 255 - i);
+                // The entry holding Index 1 is dragged to position 5
+                PaletteEntry moved = pm.Palette[1];
+                pm.Palette.RemoveAt(1);
+                pm.Palette.Insert(5, moved);
+                Animation anim = new Animation(2, 1, 1);
+                anim.GetFrames()[0].Layers[0].SetPixel(0, 0, 1);
+
+                anim.SaveImage(file);
+
+                using (Bitmap gif = new Bitmap(file))
+                    Assert.Equal(Color.FromArgb(1, 0, 254).ToArgb(), gif.GetPixel(0, 0).ToArgb());
+            }
+            finally
+            {
+                pm.InitPalette();
+                File.Delete(file);
+            }
+        }
     }
 }

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -92,6 +95,102 @@ namespace PPaintAnim.Tests
 
                 form.CommandManager.Clear();
                 form.Close();
+            });
+        }
+
+        static void ClickLayerRow(MainForm form, int row, int x)
+        {
+            // The list selects the row under the mouse before the click handler runs
+            Get<LayerListBox>(form, "listLayers").SelectedIndex = row;
+            Call(form, "listLayers_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, x, 5, 0));
+        }
+
+        [Fact]
+        public void EachUndoTakesBackOneActionWhenALayerActionFollowsAStroke()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = new MainForm();
+                form.Show();
+                Animation animation = Get<Animation>(form, "animation");
+
+                // A pencil stamp at canvas pixel 5, 5 (zoom 2), then a click on the layer's mark
+                Call(form, "pictureBoxMain_MouseMove", null, new MouseEventArgs(MouseButtons.None, 0, 10, 10, 0));
+                Call(form, "pictureBoxMain_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+                ClickLayerRow(form, 0, 5);
+                Assert.False(ProgramManager.Instance.LayerVisibility[0]);
+
+                Call(form, "undoToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.True(ProgramManager.Instance.LayerVisibility[0]);
+                Assert.NotEqual(255, animation.GetPixel(5, 5));
+
+                Call(form, "undoToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(255, animation.GetPixel(5, 5));
+
+                form.CommandManager.Clear();
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void MarkClickKeepsTheSelectionThatANewLayerMade()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = new MainForm();
+                form.Show();
+                LayerListBox listLayers = Get<LayerListBox>(form, "listLayers");
+
+                // Two layers, the bottom one chosen by a click, then a third layer
+                Call(form, "toolStripLayerNew_Click", null, EventArgs.Empty);
+                ClickLayerRow(form, 1, 50);
+                Call(form, "toolStripLayerNew_Click", null, EventArgs.Empty);
+
+                ClickLayerRow(form, 2, 5);
+                Assert.False(ProgramManager.Instance.LayerVisibility[0]);
+                Assert.Equal(0, listLayers.SelectedIndex);
+                Assert.Equal(2, ProgramManager.Instance.ActiveLayer);
+
+                form.CommandManager.Clear();
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void ViewsCanBeOpenedAgainAfterOneCloses()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = new MainForm();
+                form.Show();
+                Dictionary<string, Form> views = Get<Dictionary<string, Form>>(form, "NewViews");
+
+                Call(form, "addNewViewToolStripMenuItem_Click", null, EventArgs.Empty);
+                Call(form, "addNewViewToolStripMenuItem_Click", null, EventArgs.Empty);
+                views.Values.First().Close();
+                Call(form, "addNewViewToolStripMenuItem_Click", null, EventArgs.Empty);
+
+                Assert.Equal(2, views.Count);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void OpeningALargerAnimationSizesTheCheckerboard()
+        {
+            Ui.Run(() =>
+            {
+                string file = Path.Combine(Path.GetTempPath(), "larger.pff");
+                MainForm form = new MainForm();
+                form.Show();
+                new Animation(400, 300, 1).Save(file);
+
+                Ui.ChooseFileWhenShown(file);
+                Call(form, "openToolStripMenuItem_Click", null, EventArgs.Empty);
+
+                Assert.Equal(new Size(400, 300), Get<PicturePanel>(form, "pictureBoxMain").TiledBackgroundImage.Size);
+                form.Close();
+                File.Delete(file);
             });
         }
     }

@@ -29,16 +29,34 @@ namespace PPaintAnim.Tests
         // named button, so a modal dialog runs without a user.
         public static void PressWhenShown<T>(string button, Action<T> edit) where T : Form
         {
+            WhenShown(() => Application.OpenForms.OfType<T>().FirstOrDefault(), form =>
+            {
+                edit((T)form);
+                ((Button)form.Controls[button]).PerformClick();
+            });
+        }
+
+        // Once Mono's file dialog is on screen, enters path as its file name and accepts it
+        public static void ChooseFileWhenShown(string path)
+        {
+            WhenShown(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm"), form =>
+            {
+                form.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ((Button)form.AcceptButton).PerformClick();
+            });
+        }
+
+        static void WhenShown(Func<Form> find, Action<Form> answer)
+        {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 10;
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                Form form = find();
                 if (form == null)
                     return;
                 timer.Dispose();
-                edit(form);
-                ((Button)form.Controls[button]).PerformClick();
+                answer(form);
             };
             timer.Start();
         }
