@@ -143,14 +143,17 @@ namespace PPaintAnim
             ProgramManager.Instance.InitPalette();
 
             // Populate Colour Array from the GIF's colour table
-            FileStream dataStream = new FileStream(filename, FileMode.Open);
+            FileStream dataStream = new FileStream(filename, FileMode.Open, FileAccess.Read);
             BinaryReader binReader = new BinaryReader(dataStream);
 
             // The GIF header (6 bytes) and the logical screen descriptor (7 bytes) make 13, and
             // the global colour table starts right after them.
             byte[] barr = binReader.ReadBytes(13);
-            // Reads 256 RGB triplets (768 bytes) and forces alpha to 255.
-            for (int i = 0; i < 256; i++)
+            // Bit 7 of the descriptor's packed byte tells whether there is a global colour table,
+            // and bits 0-2 give its size as 2^(n+1) entries.
+            int numColours = (barr[10] & 0x80) != 0 ? 2 << (barr[10] & 7) : 0;
+            // Reads that many RGB triplets and forces alpha to 255.
+            for (int i = 0; i < numColours; i++)
                 ProgramManager.Instance.Palette[i].Colour = Color.FromArgb(255, (int)binReader.ReadByte(), (int)binReader.ReadByte(), (int)binReader.ReadByte());
 
             binReader.Close();
@@ -194,6 +197,7 @@ namespace PPaintAnim
 
                 // Transparent index
                 int transparentIndex = binReader.ReadInt32();
+                ProgramManager.Instance.TransparentIndex = (byte)transparentIndex;
 
                 // Palette Data
                 switch (version)

@@ -74,7 +74,7 @@ namespace PPaintAnim
         public void IncrementFrameLoop()
         {
            frame_num++;
-           if (frame_num >= numFrames)
+           if (frame_num > numFrames)
            {
              frame_num = 1;
             }
@@ -84,7 +84,7 @@ namespace PPaintAnim
         public bool IncrementFrame()
         {
            frame_num++;
-           if (frame_num >= numFrames)
+           if (frame_num > numFrames)
            {
               return(false);
            } else { 
@@ -130,6 +130,7 @@ namespace PPaintAnim
            if (!fileOk)
            {
                fileOk = true;
+               ClearFrame();
                try
                {
                     frameOffset = DecodeFrame(offset + numFrames*2+10);
@@ -174,6 +175,7 @@ namespace PPaintAnim
                 bmdata = cur_frame.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, cur_frame.PixelFormat);
                 frame_bytes = new byte[bmdata.Stride * height];
                 cur_frame.UnlockBits(bmdata);
+                cur_frame.Dispose();
 
                 int insertCount = 0;
                 for (int count = 0; count < palette.Length; count++)
@@ -187,6 +189,7 @@ namespace PPaintAnim
             else
             {
                 MessageBox.Show("File is not a PC Deluxe Paint Animation ANIM file.");
+                throw new InvalidDataException("Not a Deluxe Paint animation: " + filename);
             }
 
         }

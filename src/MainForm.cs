@@ -547,7 +547,12 @@ namespace PPaintAnim
     private void updateBrush()
     {
       // Every brush bitmap, outline and mask is rebuilt from the active palette colour and the
-      // current size.
+      // current size. The ones they replace are released.
+      activeBrush.Dispose();
+      activeBrushGraphic?.Dispose();
+      activeBrushBitmap?.Dispose();
+      activeBrushOutlineGraphic?.Dispose();
+      activeBrushOutlineBitmap?.Dispose();
       activeBrush = new SolidBrush(ProgramManager.Instance.Palette[ProgramManager.Instance.ActivePaletteIndex].Colour);
       activeBrushBitmap = new Bitmap(activeBrushSize, activeBrushSize);
       activeBrushGraphic = Graphics.FromImage(activeBrushBitmap);
@@ -753,7 +758,10 @@ namespace PPaintAnim
             // line is being committed.
             if (initialLinePoint.X != -1 && Control.MouseButtons == MouseButtons.None)
             {
-              gScreenOverlay.DrawLine(new Pen(activeBrush), initialLinePoint, curPixel);
+              using (Pen linePen = new Pen(activeBrush))
+              {
+                gScreenOverlay.DrawLine(linePen, initialLinePoint, curPixel);
+              }
             }
             break;
           case eDrawTool.Fill:

@@ -355,38 +355,48 @@ namespace PPaintAnim
             updateBitmap(index);
         }
 
-        // recursive algorithm to select pixels using the scan line method.
+        // selects pixels using the scan line method. The points still to scan wait on a stack of
+        // their own, so a large area does not overflow the call stack.
         void linearFill(int x, int y, byte fillIndex, ref bool[,] fillFlags)
         {
-            if (y < 0)
-                return;
-            if (y >= height)
-                return;
-
-            if (pixelData[y, x] != fillIndex)
-                return;
-
-            int lx,ux;
-            lx = x;
-            ux = x + 1;
-
-            while (lx >= 0 && pixelData[y, lx] == fillIndex && !fillFlags[lx, y])
+            Stack<Point> pending = new Stack<Point>();
+            pending.Push(new Point(x, y));
+            while (pending.Count > 0)
             {
-                fillFlags[lx, y] = true;
-                linearFill(lx, y - 1, fillIndex, ref fillFlags);
-                linearFill(lx, y + 1, fillIndex, ref fillFlags);
-                lx--;
-            }
+                Point point = pending.Pop();
+                x = point.X;
+                y = point.Y;
 
-            while (ux < width && pixelData[y, ux] == fillIndex && !fillFlags[ux, y])
-            {
-                fillFlags[ux, y] = true;
-                linearFill(ux, y - 1, fillIndex, ref fillFlags);
-                linearFill(ux, y + 1, fillIndex, ref fillFlags);
-                ux++;
-            }
+                if (y < 0)
+                    continue;
+                if (y >= height)
+                    continue;
 
-            fillFlags[x, y] = true;
+                if (pixelData[y, x] != fillIndex)
+                    continue;
+
+                int lx,ux;
+                lx = x;
+                ux = x + 1;
+
+                while (lx >= 0 && pixelData[y, lx] == fillIndex && !fillFlags[lx, y])
+                {
+                    fillFlags[lx, y] = true;
+                    pending.Push(new Point(lx, y - 1));
+                    pending.Push(new Point(lx, y + 1));
+                    lx--;
+                }
+
+                while (ux < width && pixelData[y, ux] == fillIndex && !fillFlags[ux, y])
+                {
+                    fillFlags[ux, y] = true;
+                    pending.Push(new Point(ux, y - 1));
+                    pending.Push(new Point(ux, y + 1));
+                    ux++;
+                }
+
+                fillFlags[x, y] = true;
+            }
             return;
         }
 

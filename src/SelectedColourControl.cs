@@ -43,7 +43,10 @@ namespace PPaintAnim
         private void SelectedColourControl_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.FillRectangle(System.Drawing.Brushes.White, new Rectangle(2, 0, this.Size.Width - 2, this.Size.Height));
-            e.Graphics.FillRectangle(new SolidBrush(ProgramManager.Instance.Palette[ProgramManager.Instance.ActivePaletteIndex].Colour), new Rectangle(this.Size.Width / 4 + 1, this.Size.Height / 4, this.Size.Width / 2 - 1, this.Size.Height / 2));
+            using (SolidBrush brush = new SolidBrush(ProgramManager.Instance.Palette[ProgramManager.Instance.ActivePaletteIndex].Colour))
+            {
+                e.Graphics.FillRectangle(brush, new Rectangle(this.Size.Width / 4 + 1, this.Size.Height / 4, this.Size.Width / 2 - 1, this.Size.Height / 2));
+            }
         }
 
     }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -129,6 +130,13 @@ namespace PPaintAnim.Tests
             manager.Undo();
             Assert.Equal(255, layer.GetPixel(1, 0));
             Assert.Equal(255, layer.GetPixel(0, 4));
+
+            // A blank canvas of the default size fills within the 1 MB stack of a Windows UI thread
+            PalettisedBitmap blank = new Animation(320, 200, 1).ActiveLayer;
+            Thread thread = new Thread(() => blank.Fill(0, 0, 4), 1024 * 1024);
+            thread.Start();
+            thread.Join();
+            Assert.Equal(4, blank.GetPixel(319, 199));
         }
 
         [Fact]

@@ -61,7 +61,7 @@ namespace PPaintAnim.Tests
         [Fact]
         public void DeluxePaintAnmOpensWithItsFramesAndPalette()
         {
-            // A 4x2 animation of three frames; the third loops back to the first and is dropped
+            // A 4x2 animation of three frames
             byte[] anm = new byte[1500];
             System.Text.Encoding.ASCII.GetBytes("LPF ").CopyTo(anm, 0);
             System.Text.Encoding.ASCII.GetBytes("ANIM").CopyTo(anm, 16);
@@ -83,6 +83,10 @@ namespace PPaintAnim.Tests
                 0x82,             // skip 2
                 0x01, 9,          // dump of 1
                 0x80, 0, 0,
+                0, 0, 0, 0,
+                0x83,             // skip 3
+                0x01, 4,          // dump of 1
+                0x80, 0, 0,
             };
             frames.CopyTo(anm, 1414);
             string file = Path.Combine(Path.GetTempPath(), "test.anm");
@@ -91,11 +95,31 @@ namespace PPaintAnim.Tests
             ProgramManager.Instance.Init();
             Animation animation = new Animation(new DPAnimation(file));
 
-            Assert.Equal(2, animation.TotalFrames);
+            Assert.Equal(3, animation.TotalFrames);
             Assert.Equal(Color.FromArgb(10, 20, 30), ProgramManager.Instance.Palette[7].Colour);
             Assert.Equal(new byte[] { 1, 2, 3, 7, 7, 7, 7, 7 }, Pixels(animation));
             animation.NextFrame();
             Assert.Equal(new byte[] { 1, 2, 9, 7, 7, 7, 7, 7 }, Pixels(animation));
+            animation.NextFrame();
+            Assert.Equal(new byte[] { 1, 2, 9, 4, 7, 7, 7, 7 }, Pixels(animation));
+
+            // One frame, whose start the first guess (1410) reads one pixel short, so the frame
+            // overruns; the second guess, 2 bytes on, decodes it on a cleared frame
+            anm[64] = 1;
+            new byte[] { 0x01, 6, 0x81, 0x07, 1, 2, 3, 4, 5, 6, 7, 0x80, 0, 0 }.CopyTo(anm, 1410);
+            File.WriteAllBytes(file, anm);
+            animation = new Animation(new DPAnimation(file));
+            Assert.Equal(1, animation.TotalFrames);
+            Assert.Equal(new byte[] { 255, 1, 2, 3, 4, 5, 6, 7 }, Pixels(animation));
+
+            // Another file type is refused after its message
+            System.Text.Encoding.ASCII.GetBytes("ILBM").CopyTo(anm, 16);
+            File.WriteAllBytes(file, anm);
+            Ui.Run(() =>
+            {
+                Ui.CloseMessageWhenShown();
+                Assert.Throws<InvalidDataException>(() => new DPAnimation(file));
+            });
             ProgramManager.Instance.InitPalette();
         }
 

@@ -176,6 +176,26 @@ namespace PPaintAnim.Tests
         }
 
         [Fact]
+        public void StoringASpriteWhileOneIsChosenListsBoth()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = new MainForm();
+                form.Show();
+                ComboBox list = Get<ComboBox>(form, "listStoredSprites");
+
+                Ui.PressWhenShown<InputBox>("buttonOK", f => f.Controls["textBoxResponse"].Text = "Walk");
+                Call(form, "buttonSpriteStore_Click", null, EventArgs.Empty);
+                list.SelectedIndex = 0;
+                Ui.PressWhenShown<InputBox>("buttonOK", f => f.Controls["textBoxResponse"].Text = "Run");
+                Call(form, "buttonSpriteStore_Click", null, EventArgs.Empty);
+
+                Assert.Equal(new[] { "Run", "Walk" }, list.Items.Cast<string>());
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void OpeningALargerAnimationSizesTheCheckerboard()
         {
             Ui.Run(() =>

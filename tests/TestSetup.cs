@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace PPaintAnim.Tests
 {
-    // Windows Forms code runs here on an STA thread with the deep stack that Program gives the UI
+    // Windows Forms code runs here on an STA thread, as Program runs the UI
     static class Ui
     {
         public static void Run(Action action)
@@ -17,7 +17,7 @@ namespace PPaintAnim.Tests
             {
                 try { action(); }
                 catch (Exception e) { error = e; }
-            }, 1024 * 1024 * 1024);
+            });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             thread.Join();
@@ -44,6 +44,12 @@ namespace PPaintAnim.Tests
                 form.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 ((Button)form.AcceptButton).PerformClick();
             });
+        }
+
+        // Once Mono's message box is on screen, closes it
+        public static void CloseMessageWhenShown()
+        {
+            WhenShown(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"), form => form.Close());
         }
 
         static void WhenShown(Func<Form> find, Action<Form> answer)
