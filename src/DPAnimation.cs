@@ -74,7 +74,7 @@ namespace PPaintAnim
         public void IncrementFrameLoop()
         {
            frame_num++;
-           if (frame_num > numFrames)
+           if (frame_num >= numFrames)
            {
              frame_num = 1;
             }
@@ -84,7 +84,7 @@ namespace PPaintAnim
         public bool IncrementFrame()
         {
            frame_num++;
-           if (frame_num > numFrames)
+           if (frame_num >= numFrames)
            {
               return(false);
            } else { 

@@ -61,18 +61,19 @@ namespace PPaintAnim.Tests
         [Fact]
         public void DeluxePaintAnmOpensWithItsFramesAndPalette()
         {
-            // A 4x2 animation of three frames
+            // A 4x2 animation of three frames; its count of 4 includes the record back to frame 1
             byte[] anm = new byte[1500];
             System.Text.Encoding.ASCII.GetBytes("LPF ").CopyTo(anm, 0);
             System.Text.Encoding.ASCII.GetBytes("ANIM").CopyTo(anm, 16);
             anm[20] = 4;
             anm[22] = 2;
-            anm[64] = 3;
+            anm[26] = 1;
+            anm[64] = 4;
             // Palette entries are B, G, R and a spare byte
             anm[256 + 7 * 4] = 30;
             anm[256 + 7 * 4 + 1] = 20;
             anm[256 + 7 * 4 + 2] = 10;
-            // The frame data begins 14 bytes (3 frames * 2 + 8) after the first non-zero byte from 1300
+            // The frame data begins 16 bytes (4 records * 2 + 8) after the first non-zero byte from 1300
             anm[1400] = 1;
             byte[] frames =
             {
@@ -87,8 +88,12 @@ namespace PPaintAnim.Tests
                 0x83,             // skip 3
                 0x01, 4,          // dump of 1
                 0x80, 0, 0,
+                0, 0, 0, 0,
+                0x82,             // skip 2
+                0x02, 3, 7,       // back to frame 1
+                0x80, 0, 0,
             };
-            frames.CopyTo(anm, 1414);
+            frames.CopyTo(anm, 1416);
             string file = Path.Combine(Path.GetTempPath(), "test.anm");
             File.WriteAllBytes(file, anm);
 
@@ -105,6 +110,7 @@ namespace PPaintAnim.Tests
 
             // One frame, whose start the first guess (1410) reads one pixel short, so the frame
             // overruns; the second guess, 2 bytes on, decodes it on a cleared frame
+            anm[26] = 0;
             anm[64] = 1;
             new byte[] { 0x01, 6, 0x81, 0x07, 1, 2, 3, 4, 5, 6, 7, 0x80, 0, 0 }.CopyTo(anm, 1410);
             File.WriteAllBytes(file, anm);
