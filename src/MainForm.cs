@@ -154,15 +154,15 @@ namespace PPaintAnim
         // Add each new palette to menu
         //
 
-        ToolStripMenuItem still = new ToolStripMenuItem();
+        ToolStripMenuItem preset = new ToolStripMenuItem();
         // The preset name doubles as the menu item Name, which the click handlers use as the key
         // into PresetPaletteList.
-        still.Name = item.Name;
-        still.Text = item.Name;
-        still.Image = bmp;
-        still.Click += new EventHandler(presetPaletteMenuItem_Click);
+        preset.Name = item.Name;
+        preset.Text = item.Name;
+        preset.Image = bmp;
+        preset.Click += new EventHandler(presetPaletteMenuItem_Click);
 
-        presetToolStripMenuItem.DropDownItems.Add(still);
+        presetToolStripMenuItem.DropDownItems.Add(preset);
 
         ToolStripMenuItem details = new ToolStripMenuItem();
         details.Name = item.Name;
