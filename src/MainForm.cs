@@ -1130,8 +1130,8 @@ namespace PPaintAnim
 
             activeBrush = new SolidBrush(ProgramManager.Instance.Palette[ProgramManager.Instance.ActivePaletteIndex].Colour); ;
 
-            int composedIndex = index / picturePalette.Rows;
-            panelPalette.AutoScrollPosition = new Point(composedIndex * picturePalette.PaletteSize, panelPalette.AutoScrollPosition.Y);
+            int scrollIndex = index / picturePalette.Rows;
+            panelPalette.AutoScrollPosition = new Point(scrollIndex * picturePalette.PaletteSize, panelPalette.AutoScrollPosition.Y);
 
             updateBrush();
 
