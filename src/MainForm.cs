@@ -274,7 +274,7 @@ namespace PPaintAnim
       // Custom control
       //
       SelectedColourControl colour = new SelectedColourControl();
-      colour.Size = new System.Drawing.Size(MAX_ZOOM, 16);
+      colour.Size = new System.Drawing.Size(32, 16);
 
       ToolStripControlHost host = new ToolStripControlHost(colour);
       toolStrip1.Items.Add(host);
@@ -866,11 +866,11 @@ namespace PPaintAnim
       {
         if (Control.MouseButtons == MouseButtons.Middle)
         {
-          e.Graphics.DrawImage(Resources.cursorHand, new Rectangle(mousePosition.X - 16, mousePosition.Y - 16, MAX_ZOOM, MAX_ZOOM));
+          e.Graphics.DrawImage(Resources.cursorHand, new Rectangle(mousePosition.X - 16, mousePosition.Y - 16, 32, 32));
         }
         else if (Control.ModifierKeys == Keys.Alt)
         {
-          e.Graphics.DrawImage(Resources.cursorPick, new Rectangle(mousePosition.X - 16, mousePosition.Y - 16, MAX_ZOOM, MAX_ZOOM));
+          e.Graphics.DrawImage(Resources.cursorPick, new Rectangle(mousePosition.X - 16, mousePosition.Y - 16, 32, 32));
         }
         else
         {
@@ -891,7 +891,7 @@ namespace PPaintAnim
               e.Graphics.FillRectangle(Brushes.White, mousePosition.X - 1, mousePosition.Y + 9, 3, 6);
               break;
             case eDrawTool.Fill:
-              e.Graphics.DrawImage(Resources.cursorFill, new Rectangle(mousePosition.X - 16, mousePosition.Y - 16, MAX_ZOOM, MAX_ZOOM));
+              e.Graphics.DrawImage(Resources.cursorFill, new Rectangle(mousePosition.X - 16, mousePosition.Y - 16, 32, 32));
               break;
             case eDrawTool.Move:
               e.Graphics.DrawImage(Resources.IconMove, new Rectangle(mousePosition.X - 8, mousePosition.Y - 8, 16, 16));
