@@ -231,7 +231,7 @@ namespace PPaintAnim
                   } 
                 else
                   {
-                    if ((ctrl_byte & lpFileHeaderSize)==0)
+                    if ((ctrl_byte & 0x80)==0)
                       {
                         for (i=0;i<ctrl_byte;i++)
                           {
@@ -242,7 +242,7 @@ namespace PPaintAnim
                       }
                     else
                       {
-                        ctrl_byte-=lpFileHeaderSize;
+                        ctrl_byte-=0x80;
                         if (ctrl_byte>0)
                               pindex+=ctrl_byte;
                         else
