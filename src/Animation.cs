@@ -154,7 +154,7 @@ namespace PPaintAnim
             int numColours = (barr[10] & 0x80) != 0 ? 2 << (barr[10] & 7) : 0;
             // Reads that many RGB triplets and forces alpha to 255.
             for (int i = 0; i < numColours; i++)
-                ProgramManager.Instance.Palette[i].Colour = Color.FromArgb(255, (int)binReader.ReadByte(), (int)binReader.ReadByte(), (int)binReader.ReadByte());
+                ProgramManager.Instance.Palette[i].Colour = Color.FromArgb(255, binReader.ReadByte(), binReader.ReadByte(), binReader.ReadByte());
 
             binReader.Close();
             dataStream.Close();
@@ -217,7 +217,7 @@ namespace PPaintAnim
                         {
                             // Version 2 stores each entry as Index, then R, G, B, which is the
                             // order Save writes.
-                            ProgramManager.Instance.Palette[i].Index = (int)binReader.ReadByte();
+                            ProgramManager.Instance.Palette[i].Index = binReader.ReadByte();
                             ProgramManager.Instance.Palette[i].Colour = Color.FromArgb(binReader.ReadByte(), binReader.ReadByte(), binReader.ReadByte());
                         }
                         break;
@@ -253,7 +253,7 @@ namespace PPaintAnim
                     // Length-prefixed string, matching BinaryWriter.Write(string) in Save.
                     string layerName = binReader.ReadString();
                     ProgramManager.Instance.LayerVisibility.Add(true);
-                    ProgramManager.Instance.LayerNames.Add((layerName));
+                    ProgramManager.Instance.LayerNames.Add(layerName);
                     // The first name belongs to the layer each frame already has; every further
                     // name adds one layer to all frames.
                     if (i > 0)

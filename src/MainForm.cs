@@ -300,15 +300,13 @@ namespace PPaintAnim
     private void presetPaletteDetails_Click(object sender, EventArgs e)
     {
       string name = (sender as ToolStripMenuItem).Name;
-      string info = "";
-
-      info = (PaletteManager.Instance.PresetPaletteList[name] as PaletteManager.PresetPalette).Details + "\n\nSource:\n" + (PaletteManager.Instance.PresetPaletteList[name] as PaletteManager.PresetPalette).Link;
+      string info = PaletteManager.Instance.PresetPaletteList[name].Details + "\n\nSource:\n" + PaletteManager.Instance.PresetPaletteList[name].Link;
 
       if (MessageBox.Show(
-        info + "\n\nVisit website?", "About " + (PaletteManager.Instance.PresetPaletteList[name] as PaletteManager.PresetPalette).Name,
+        info + "\n\nVisit website?", "About " + PaletteManager.Instance.PresetPaletteList[name].Name,
         MessageBoxButtons.YesNo, MessageBoxIcon.Information) == System.Windows.Forms.DialogResult.Yes)
       {
-        Process.Start((PaletteManager.Instance.PresetPaletteList[name] as PaletteManager.PresetPalette).Link);
+        Process.Start(PaletteManager.Instance.PresetPaletteList[name].Link);
       }
     }
 
@@ -501,7 +499,7 @@ namespace PPaintAnim
       picturePalette.Height = panelPalette.Height - picturePalette.PaletteSize;
       // The palette holds 256 entries laid out in columns of Rows entries. With Rows = 4 and
       // PaletteSize = 24 that is 64 columns, so the width is 64 * 24 = 1536.
-      picturePalette.Width = (int)Math.Ceiling(256.0f / (float)picturePalette.Rows) * picturePalette.PaletteSize;
+      picturePalette.Width = (int)Math.Ceiling(256.0f / picturePalette.Rows) * picturePalette.PaletteSize;
 
       panelPalette.AutoScroll = true;
 
@@ -1055,7 +1053,7 @@ namespace PPaintAnim
           playOnce = true;
           animation.FirstFrame();
           pictureBoxMain.Invalidate();
-          pictureBoxPreview.Refresh(); ;
+          pictureBoxPreview.Refresh();
           toolStripButtonPlay.Checked = !toolStripButtonPlay.Checked;
           toolStripStatusFrame.Text = "Frame [" + (animation.CurrentFrame).ToString() + " / " + (animation.TotalFrames).ToString() + "]";
           return true; // Play Once
@@ -1099,7 +1097,7 @@ namespace PPaintAnim
               ProgramManager.Instance.ActivePaletteIndex = (byte)index;
             }
 
-            activeBrush = new SolidBrush(ProgramManager.Instance.Palette[ProgramManager.Instance.ActivePaletteIndex].Colour); ;
+            activeBrush = new SolidBrush(ProgramManager.Instance.Palette[ProgramManager.Instance.ActivePaletteIndex].Colour);
 
             // The palette scrolls to the column of the new entry: index / Rows columns of
             // PaletteSize pixels each.
@@ -1128,7 +1126,7 @@ namespace PPaintAnim
               ProgramManager.Instance.ActivePaletteIndex = (byte)index;
             }
 
-            activeBrush = new SolidBrush(ProgramManager.Instance.Palette[ProgramManager.Instance.ActivePaletteIndex].Colour); ;
+            activeBrush = new SolidBrush(ProgramManager.Instance.Palette[ProgramManager.Instance.ActivePaletteIndex].Colour);
 
             int scrollIndex = index / picturePalette.Rows;
             panelPalette.AutoScrollPosition = new Point(scrollIndex * picturePalette.PaletteSize, panelPalette.AutoScrollPosition.Y);
@@ -1431,13 +1429,13 @@ namespace PPaintAnim
       pictureBoxMain.Top = -e.NewValue;
       // The position is stored as a fraction of the range so that zooming can restore it against
       // the new range.
-      vScrollDelta = (float)vScrollBarMain.Value / (float)vScrollBarMain.Maximum;
+      vScrollDelta = (float)vScrollBarMain.Value / vScrollBarMain.Maximum;
     }
 
     private void hScrollBarMain_Scroll(object sender, ScrollEventArgs e)
     {
       pictureBoxMain.Left = -e.NewValue;
-      hScrollDelta = (float)hScrollBarMain.Value / (float)hScrollBarMain.Maximum;
+      hScrollDelta = (float)hScrollBarMain.Value / hScrollBarMain.Maximum;
     }
 
     private void undoToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1449,7 +1447,7 @@ namespace PPaintAnim
       
       foreach (var item in NewViews)
       {
-        (item.Value as Form).Controls["panelMain"].Controls["pictureBox"].Invalidate();
+        item.Value.Controls["panelMain"].Controls["pictureBox"].Invalidate();
       }
     }
 
@@ -1461,7 +1459,7 @@ namespace PPaintAnim
       pictureBoxPreview.Invalidate();
       foreach (var item in NewViews)
       {
-        (item.Value as Form).Controls["panelMain"].Controls["pictureBox"].Invalidate();
+        item.Value.Controls["panelMain"].Controls["pictureBox"].Invalidate();
       }
     }
 
@@ -1713,15 +1711,15 @@ namespace PPaintAnim
                     // to here. The repaint area is the union of the brush boxes at both ends.
                     if (Control.ModifierKeys == Keys.Shift)
                     {
-                      Rectangle rect = new Rectangle((int)((curPixel.X - activeBrushSize / 2) * zoomLevel),
-                        (int)((curPixel.Y - activeBrushSize / 2) * zoomLevel),
-                        (int)((activeBrushSize) * zoomLevel),
-                        (int)((activeBrushSize) * zoomLevel));
+                      Rectangle rect = new Rectangle((curPixel.X - activeBrushSize / 2) * zoomLevel,
+                        (curPixel.Y - activeBrushSize / 2) * zoomLevel,
+                        activeBrushSize * zoomLevel,
+                        activeBrushSize * zoomLevel);
 
-                      Rectangle rect2 = new Rectangle((int)(((initialDrawPoint.X) - activeBrushSize / 2) * zoomLevel),
-                        (int)(((initialDrawPoint.Y) - activeBrushSize / 2) * zoomLevel),
-                        (int)((activeBrushSize) * zoomLevel),
-                        (int)((activeBrushSize) * zoomLevel));
+                      Rectangle rect2 = new Rectangle((initialDrawPoint.X - activeBrushSize / 2) * zoomLevel,
+                        (initialDrawPoint.Y - activeBrushSize / 2) * zoomLevel,
+                        activeBrushSize * zoomLevel,
+                        activeBrushSize * zoomLevel);
 
                       clipRectangle = Rectangle.Union(rect, rect2);
 
@@ -1823,7 +1821,7 @@ namespace PPaintAnim
       
         foreach (var item in NewViews)
         {
-          (item.Value as Form).Controls["panelMain"].Controls["pictureBox"].Invalidate();
+          item.Value.Controls["panelMain"].Controls["pictureBox"].Invalidate();
         }
       }
     }
@@ -1860,7 +1858,7 @@ namespace PPaintAnim
         
         foreach (var item in NewViews)
         {
-          (item.Value as Form).Controls["panelMain"].Controls["pictureBox"].Invalidate();
+          item.Value.Controls["panelMain"].Controls["pictureBox"].Invalidate();
         }
 
         toolStripStatusFrame.Text = "Frame [" + (animation.CurrentFrame).ToString() + " / " + (animation.TotalFrames).ToString() + "]";
