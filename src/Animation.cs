@@ -119,15 +119,14 @@ namespace PPaintAnim
                 byte[] rawPaletteData = new byte[stride * Height];
                 gif.Frames[i].CopyPixels(rawPaletteData, stride, 0);
 
-                // The loop variable x walks rows and y walks columns. Each byte at row * stride +
-                // column is taken as a palette index, so frames are expected as one byte per
-                // pixel.
+                // Each byte at row * stride + column is taken as a palette index, so frames are
+                // expected as one byte per pixel.
                 PalettisedBitmap bmp = new PalettisedBitmap(Width, Height);
 
                 // Copy over image data
-                for (int x = 0; x < Height; x++)
-                    for (int y = 0; y < Width; y++)
-                        bmp.SetPixel(y, x, rawPaletteData[x * stride + y]);
+                for (int y = 0; y < Height; y++)
+                    for (int x = 0; x < Width; x++)
+                        bmp.SetPixel(x, y, rawPaletteData[y * stride + x]);
 
                 _frames.Add(new AnimationFrame(bmp));
             }
@@ -584,7 +583,7 @@ namespace PPaintAnim
                                 count++;
                             }
 
-                            // New word, write last word and reset we'll count
+                            // New word, write last word and reset the count
                             else
                             {
                                 // A run is an Int32 count followed by one index byte, the 5-byte
